@@ -1,5 +1,5 @@
-// The start: plays the Unity engine's part. It builds the game scene's objects and wakes them, then
-// reads one action a line from standard input and prints the state after each.
+// The start: plays the Unity engine's part. It builds the scene and wakes it, then runs one action a
+// line from standard input and prints the state after each.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -15,6 +15,8 @@ public static class Program
     {
         var player = new GameObject { tag = "Player" };
         player.transform = new Transform { gameObject = player };
+        var playerCollider = new Collider2D { gameObject = player };
+        var endTrigger = new EndSceneScript();
         var npcDialogue = new NPCDialogue { Conversation = new NPCConversation { gameObject = new GameObject { name = "NPC" } } };
         var gameManager = new GameManager { PlayerTransform = player.transform };
         var buttons = new[] { "pause", "resume", "quit", "musicToggle", "mainMenu", "load" }
@@ -39,7 +41,7 @@ public static class Program
             }
             else if (words.Length > 1)
             {
-                Send(words[1] == "NPC" ? npcDialogue : new EndSceneScript(), words[0] == "enter" ? "OnTriggerEnter2D" : "OnTriggerExit2D", new Collider2D { gameObject = player });
+                Send(words[1] == "NPC" ? npcDialogue : endTrigger, words[0] == "enter" ? "OnTriggerEnter2D" : "OnTriggerExit2D", playerCollider);
             }
             else
             {
