@@ -1,5 +1,4 @@
-// The start: plays the Unity engine's part. It builds the scene and wakes it, then runs one action a
-// line from standard input and prints the state after each.
+// The start: plays the Unity engine's part; a scene loads at the end of a frame.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -29,7 +28,8 @@ public static class Program
         Set(gameManager, "ClickSound", new AudioClip("click"));
         Send(new ConversationManager(), "Awake");
         Send(gameManager, "Awake");
-        SceneManager.sceneLoaded = scene => Send(gameManager, "Awake");
+        var loaded = false;
+        SceneManager.sceneLoaded = scene => loaded = true;
 
         string line;
         while ((line = Console.ReadLine()) != null)
@@ -46,6 +46,12 @@ public static class Program
             else
             {
                 Send(gameManager, line);
+            }
+            if (loaded)
+            {
+                loaded = false;
+                player.transform.position = default;
+                Send(gameManager, "Awake");
             }
             var position = player.transform.position;
             var shown = string.Join(" ", buttons.Where(button => button.activeSelf).Select(button => button.name));

@@ -28,6 +28,10 @@ public class GameManager : MonoBehaviour
         Time.timeScale = 1;   
         currentScene = SceneManager.GetActiveScene();
         sceneName = currentScene.name;   
+        if (sceneName == "SampleScene")
+        {
+            LoadGame();
+        }
     }
 
     private void Update()
@@ -74,7 +78,6 @@ public class GameManager : MonoBehaviour
     public void PlayGame()
     {
         SceneManager.LoadScene(1);       
-        LoadGame();
 
     }
     public void PauseButton()

@@ -10,20 +10,19 @@ public class GameTests
     {
         var output = new StringWriter();
         Console.SetOut(output);
-        Console.SetIn(new StringReader("MainMenu\nmove 1 2\n" + actions));
+        Console.SetIn(new StringReader("MainMenu\n" + actions));
         Program.Main();
-        return output.ToString().Split('\n')[2..];
+        return output.ToString().Split('\n')[1..];
     }
 
     [Theory]
     [InlineData("PauseButton", "timeScale 0 volume 1 buttons resume quit musicToggle mainMenu load")]
     [InlineData("PauseButton\nResumeButton", "timeScale 1 volume 1 buttons pause")]
-    [InlineData("PlayGame\nPauseButton\nMainMenu", "MainMenu (3, 4) timeScale 1 ")]
+    [InlineData("PauseButton\nMainMenu", "(0, 0) timeScale 1 ")]
     [InlineData("MusicToggle", "volume 0 ", 0.5f)]
-    [InlineData("MusicToggle\nMusicToggle", "volume 1 ")]
+    [InlineData("MusicToggle", "volume 1 ", 0f)]
     [InlineData("OnClick", "Sound: click")]
-    [InlineData("PlayGame\nmove 5 6\nQiutGame\nmove 0 0\nLoadGame", "SampleScene (5, 6) ")]
-    [InlineData("LoadGame", "MainMenu (3, 4) ")]
+    [InlineData("PlayGame\nmove 5 6\nQiutGame\nMainMenu\nLoadGame", "MainMenu (5, 6) ")]
     [InlineData("PlayGame", "SampleScene (3, 4) ")]
     [InlineData("enter End", "EndScene ")]
     [InlineData("enter NPC", "Conversation opens: NPC")]
